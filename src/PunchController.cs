@@ -12,8 +12,7 @@ public class PunchController : MonoBehaviour
     public Animator anim;
 
     /// <summary>
-    /// Starts at 0, so the first press ends after one frame; later runs last 3 s (punch) or 2 s
-    /// (box).
+    /// Each run lasts 3 s (punch) or 2 s (box).
     /// </summary>
     float time;
     public GameObject box;
@@ -28,6 +27,7 @@ public class PunchController : MonoBehaviour
         // Overwrites any Animator set in the Inspector with this object's own.
         anim = this.gameObject.GetComponent<Animator>();
         poo = false;
+        time = isFun ? 3 : 2;
     }
 
     // Update is called once per frame

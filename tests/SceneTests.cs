@@ -19,14 +19,14 @@ public class SceneTests
     [Fact]
     public void PunchRunsOnAfterReleaseAndRestartsWhileHeld()
     {
-        Assert.Equal("False True True True True True False True",
+        Assert.Equal("True True True True True False True True",
             Run(s => s.punch.anim.GetBool("isPunch"), "Space", "Space", "", "", "", "", "Space", "Space"));
     }
 
     [Fact]
     public void BoxStaysRedAfterRelease()
     {
-        Assert.Equal("blue red red red blue", Run(s => Scene.Colour(s.boxPunch.box), "Space", "Space", "", "", ""));
+        Assert.Equal("red red red blue blue", Run(s => Scene.Colour(s.boxPunch.box), "Space", "Space", "", "", ""));
     }
 
     [Fact]
