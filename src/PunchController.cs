@@ -19,14 +19,14 @@ public class PunchController : MonoBehaviour
     public Material red;
     public Material blue;
 
-    bool fart;
-    bool poo;
+    bool isBoxRed;
+    bool isPunching;
 
     void Start()
     {
         // Overwrites any Animator set in the Inspector with this object's own.
         anim = this.gameObject.GetComponent<Animator>();
-        poo = false;
+        isPunching = false;
         time = isFun ? 3 : 2;
     }
 
@@ -39,9 +39,9 @@ public class PunchController : MonoBehaviour
 
             if (Input.GetKey(KeyCode.Space))
             {
-                poo = true;
+                isPunching = true;
             }
-            if (poo)
+            if (isPunching)
             {
                 anim.SetBool("isPunch", true);
                 time -= Time.deltaTime;
@@ -51,7 +51,7 @@ public class PunchController : MonoBehaviour
                     // Reset happens only when a run ends, so holding space restarts it straight
                     // away.
                     time = 3;
-                    poo = false;
+                    isPunching = false;
                     anim.SetBool("isPunch", false);
                 }
             }
@@ -61,10 +61,10 @@ public class PunchController : MonoBehaviour
 
             if (Input.GetKey(KeyCode.Space))
             {
-                fart = true;
+                isBoxRed = true;
             }
 
-            if (fart)
+            if (isBoxRed)
             {
                 box.GetComponent<Renderer>().material = red;
                 time -= Time.deltaTime;
@@ -72,7 +72,7 @@ public class PunchController : MonoBehaviour
                 {
 
                     time = 2;
-                    fart = false;
+                    isBoxRed = false;
 
                     box.GetComponent<Renderer>().material = blue;
                 }
